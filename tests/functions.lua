@@ -1,0 +1,8 @@
+WriteLine("hello")
+WriteLine(nil)
+WriteLine(IsValidFileName("a.txt"))
+WriteLine(IsValidFileName(" "))
+WriteLine(IsValidFileName(nil))
+WriteLine(FileExist("src/Register.cs"))
+WriteLine(FileExist("missing.txt"))
+WriteLine(FileExist("a\0b"))
